@@ -8,8 +8,6 @@ namespace TagPrintX_WSS
 {
     public partial class FormTagPrintX_WSS : Form
     {
-        private PrinterConnectionInfo printerConnectionInfo;
-
         public FormTagPrintX_WSS()
         {
             InitializeComponent();
@@ -40,7 +38,7 @@ namespace TagPrintX_WSS
                 return;
             }
 
-            printerConnectionInfo = new PrinterConnectionInfo(PrinterConnectionType.TCP, ipAddress, port);
+            PrinterConnectionInfo printerConnectionInfo = new PrinterConnectionInfo(PrinterConnectionType.TCP, ipAddress, port);
             ShowResult("IP 설정", WrapperTagPrintX.setPrintIP(printerConnectionInfo.IpAddress.ToString()));
             ShowResult("포트 설정", WrapperTagPrintX.setPrintPort(printerConnectionInfo.Port.ToString()));
             ShowResult("프린터 연결", WrapperTagPrintX.SetUp());
