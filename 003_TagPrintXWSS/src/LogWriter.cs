@@ -43,7 +43,6 @@ namespace TagPrintX_WSS
             string LOG_FILE_NAME = BaseLogFolder + "\\Log_" + DateTime.Now.ToString("yyyyMMdd") + ".log";
             string LOG_MESSAGE = "";
             DirectoryInfo logFolder = new DirectoryInfo(BaseLogFolder);
-            FileInfo logFile = new FileInfo(LOG_FILE_NAME);
             try
             {
                 if (!logFolder.Exists)
