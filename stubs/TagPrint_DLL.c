@@ -14,7 +14,6 @@
 enum { ERR_Success = 0, ERR_Timeout = 101, ERR_PortClosed = 102, ERR_FormFileNotFound = 103 };
 
 static char *printIP, *printPort, *formFileFolder, *fileName, *tagData;
-static int labelType;
 static int sock = -1;
 
 static int keep(char **field, const char *value)
@@ -41,7 +40,7 @@ int setPrintPort(const char *strPrintPort) { return keep(&printPort, strPrintPor
 int SetFormFileFolder(const char *strPath) { return keep(&formFileFolder, strPath); }
 int setFileName(const char *strFileName) { return keep(&fileName, strFileName); }
 int setTagDts(const char *strTagData) { return keep(&tagData, strTagData); }
-int SetLabelType(int iLabelType) { labelType = iLabelType; return ERR_Success; }
+int SetLabelType(int iLabelType) { return ERR_Success; }
 
 int ClosePort(void)
 {
